@@ -235,5 +235,68 @@ namespace Cysarix.Android.Localization.Properties {
                 this["LastUpdateDayCheck"] = value;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://translation.googleapis.com/language/translate/v2?format=text&key=")]
+        public string GoogleTranslateUrl {
+            get {
+                return ((string)(this["GoogleTranslateUrl"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://translate.yandex.net/api/v1.5/tr.json/translate?key=")]
+        public string YandexTranslateUrl {
+            get {
+                return ((string)(this["YandexTranslateUrl"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://api.cognitive.microsofttranslator.com/translate?api-version=3.0&subscription-key=")]
+        public string BingTranslateUrl {
+            get {
+                return ((string)(this["BingTranslateUrl"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://api-free.deepl.com/v2/translate?auth_key=")]
+        public string DeeplTranslateUrl {
+            get {
+                return ((string)(this["DeeplTranslateUrl"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://pts.promt.com/pts/Services/v1/rest.svc/TranslateText?profile=")]
+        public string PromtTranslateUrl {
+            get {
+                return ((string)(this["PromtTranslateUrl"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://api.multillect.com/translate/json/1.0/0?method=translate/api/translate&sig=")]
+        public string MultillectTranslateUrl {
+            get {
+                return ((string)(this["MultillectTranslateUrl"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://speller.yandex.net/services/spellservice/checkText?text={0}")]
+        public string SpellerUrl {
+            get {
+                return ((string)(this["SpellerUrl"]));
+            }
+        }
     }
 }

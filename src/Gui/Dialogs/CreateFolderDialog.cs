@@ -70,7 +70,7 @@ namespace Cysarix.Android.Localization.Gui.Dialogs {
             // OK starts disabled and only becomes enabled here, so it stays off until the user
             // types.
             if (Directory.Exists(Path.Combine(_strLocalPath, FolderName))) {
-                lblHelp.Text = Resources.newFolderExistError;
+                lblHelp.Text = string.Format(Resources.newFolderExistError, FolderName);
                 lblHelp.ForeColor = Color.Red;
                 btnOk.Enabled = false;
             } else {

@@ -362,7 +362,7 @@ namespace Cysarix.Android.Localization.Gui.Dialogs
             {
                 string request =
                  string.Format(System.Globalization.CultureInfo.InvariantCulture,
-                               "http://speller.yandex.net/services/spellservice/checkText?text={0}",
+                               Settings.Default.SpellerUrl,
                                HttpUtility.UrlEncode(textToCheck));
                 WebClient webClient = new WebClient();
                 byte[] response = webClient.DownloadData(request);
