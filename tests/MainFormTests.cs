@@ -23,7 +23,7 @@ namespace Cysarix.Android.Localization.Tests
     <string name=""title"">Save changes</string>
     <string name=""bold"">Open <b>the file</b> now</string>
     <!-- Number of new messages -->
-    <string name=""count"">You have <xliff:g id=""count"">%d</xliff:g> new messages</string>
+    <string name=""count"">You have <xliff:g id=""count"">%d</xliff:g> <b>new</b> messages</string>
     <plurals name=""items""><item quantity=""one"">One item</item></plurals>
 </resources>
 ";
@@ -34,6 +34,7 @@ namespace Cysarix.Android.Localization.Tests
 </resources>
 ";
         private const string Xliff = @"<xliff:g id=""count"">%d</xliff:g>";
+        private const string Count = "You have " + Xliff + " <b>new</b> messages";
 
         private readonly string _app = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         private readonly MainForm _form = new MainForm();
@@ -138,7 +139,7 @@ namespace Cysarix.Android.Localization.Tests
             {
                 new[] { "title", "Save changes", "Guardar cambios" },
                 new[] { "bold", "Open <b>the file</b> now", "" },
-                new[] { "count", "You have " + Xliff + " new messages", "" }
+                new[] { "count", Count, "" }
             }, Rows);
         }
 
@@ -171,9 +172,12 @@ namespace Cysarix.Android.Localization.Tests
 
             Edit("count", form =>
             {
+                var original = (RichTextBox)form.Controls["OriginalTxt"];
+                original.Select(original.Text.IndexOf("new"), 3);
+                Assert.True(original.SelectionFont.Bold);
                 Assert.Equal("count", form.ResourceKey);
                 Assert.Equal("Number of new messages", form.CommentsText);
-                Assert.Equal("You have " + Xliff + " new messages", form.OriginalText);
+                Assert.Equal(Count, form.OriginalText);
                 Assert.Equal(Xliff, form.XliffText);
                 Assert.Equal("", form.TranslationText);
                 Assert.Equal(new[] { "en" }, form.OriginalLang);

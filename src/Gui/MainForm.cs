@@ -215,8 +215,11 @@ namespace Cysarix.Android.Localization.Gui {
                 TranslationLang = language,
                 ChkSpellingVisible = new[] { "en", "ru", "uk" }.Contains(language[0])
             }) {
-                form.OriginalTextTags();
-                form.TranslationTextTags();
+                // Mono's RichTextBox keeps the formatting only once the dialog is on screen
+                form.Shown += (sender, e) => {
+                    form.OriginalTextTags();
+                    form.TranslationTextTags();
+                };
                 if (form.ShowDialog(this) != DialogResult.OK)
                     return;
                 item.SubItems[2].Text = form.TranslationText;
