@@ -3,6 +3,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 using Cysarix.Android.Localization.Gui;
@@ -234,6 +235,9 @@ namespace Cysarix.Android.Localization.Tests
             var count = Saved("values-ru").DocumentElement.SelectSingleNode("string[@name='count']/*");
             Assert.Equal("urn:oasis:names:tc:xliff:document:1.2", count.NamespaceURI);
             Assert.Equal("%d", count.InnerText);
+            var text = Encoding.UTF8.GetString(File.ReadAllBytes(ResFile("values-ru")));
+            Assert.StartsWith("<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<!-- Test copyright -->\n<resources", text);
+            Assert.EndsWith("</resources>\n", text);
         }
 
         [Fact]

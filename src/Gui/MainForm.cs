@@ -248,7 +248,9 @@ namespace Cysarix.Android.Localization.Gui {
                 } else {
                     document = new XmlDocument { PreserveWhitespace = true };
                     document.AppendChild(document.CreateXmlDeclaration("1.0", "utf-8", null));
+                    document.AppendChild(document.CreateWhitespace("\n"));
                     document.AppendChild(document.ImportNode(_original.DocumentElement, false)).AppendChild(document.CreateWhitespace("\n"));
+                    document.AppendChild(document.CreateWhitespace("\n"));
                 }
                 var root = document.DocumentElement;
                 var strings = StringsByName(document);
@@ -278,7 +280,8 @@ namespace Cysarix.Android.Localization.Gui {
                         comment.Value = Settings.Default.Copyright;
                     }
                 }
-                document.Save(path);
+                using (var writer = new StreamWriter(path, false, new UTF8Encoding(false)))
+                    document.Save(writer);
                 _changed = false;
                 return true;
             }
