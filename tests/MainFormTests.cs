@@ -36,6 +36,7 @@ namespace Cysarix.Android.Localization.Tests
 ";
         private const string Xliff = @"<xliff:g id=""count"">%d</xliff:g>";
         private const string Count = "You have " + Xliff + " <b>new</b> messages";
+        private static readonly string Copyright = (string)Settings.Default.Properties["Copyright"].DefaultValue;
 
         private readonly string _app = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         private readonly MainForm _form = new MainForm();
@@ -47,9 +48,13 @@ namespace Cysarix.Android.Localization.Tests
             Directory.CreateDirectory(Path.Combine(_app, "res", "values"));
             File.WriteAllText(ResFile("values"), Original);
             File.WriteAllText(ResFile("values-es"), Translation);
+            // Starts from the defaults, as a new user: Mono keeps the saved settings under the local application data
+            foreach (var saved in Directory.GetDirectories(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData))
+                .SelectMany(company => Directory.GetDirectories(company, typeof(MainFormTests).Assembly.GetName().Name + "_*")))
+                Directory.Delete(saved, true);
+            Settings.Default.Reload();
             Settings.Default.CreateBackup = true;
             Settings.Default.AddCopyright = true;
-            Settings.Default.Copyright = " Test copyright ";
             _form.Show();
         }
 
@@ -219,7 +224,7 @@ namespace Cysarix.Android.Localization.Tests
 
             var saved = Saved();
             Assert.Equal(Translation, File.ReadAllText(ResFile("values-es") + ".bak"));
-            Assert.Equal(" Test copyright ", saved.ChildNodes.OfType<XmlComment>().First().Value);
+            Assert.Equal(Copyright, saved.ChildNodes.OfType<XmlComment>().First().Value);
             Assert.Equal(new[] { "title=Guardar cambios", "max=5", "bold=Abre <b>el archivo</b> ahora" },
                 saved.DocumentElement.ChildNodes.OfType<XmlElement>().Select(e => e.GetAttribute("name") + "=" + e.InnerXml));
         }
@@ -236,7 +241,7 @@ namespace Cysarix.Android.Localization.Tests
             Assert.Equal("urn:oasis:names:tc:xliff:document:1.2", count.NamespaceURI);
             Assert.Equal("%d", count.InnerText);
             var text = Encoding.UTF8.GetString(File.ReadAllBytes(ResFile("values-ru")));
-            Assert.StartsWith("<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<!-- Test copyright -->\n<resources", text);
+            Assert.StartsWith("<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<!--" + Copyright + "-->\n<resources", text);
             Assert.EndsWith("</resources>\n", text);
         }
 
@@ -314,7 +319,7 @@ namespace Cysarix.Android.Localization.Tests
             Modal.Run(_form.btnCopyright.PerformClick, dialog =>
             {
                 var text = dialog.Controls["CopyrightTxt"];
-                Assert.Equal(" Test copyright ", text.Text);
+                Assert.Equal(Copyright, text.Text);
                 text.Text = " Edited copyright ";
                 ((Button)dialog.Controls["SaveButton"]).PerformClick();
             });

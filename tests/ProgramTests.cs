@@ -32,7 +32,7 @@ namespace Cysarix.Android.Localization.Tests
         private static int MainWindows()
         {
             using (var windows = Process.Start(new ProcessStartInfo("xwininfo", "-root -tree") { UseShellExecute = false, RedirectStandardOutput = true }))
-                return windows.StandardOutput.ReadToEnd().Split('\n').Count(line => line.Contains("\"Android Localizer\""));
+                return windows.StandardOutput.ReadToEnd().Split('\n').Count(line => line.Contains("\"Android Localization\""));
         }
 
         private static int Logs()

@@ -89,6 +89,8 @@ namespace Cysarix.Android.Localization.Gui {
             if (!AskToSave(Resources.MainForm_ComboResourceFileOrFolderChange_Save_changes_))
                 return;
             Settings.Default.LastAppFolder = path;
+            // Mono saves a setting still at its default as empty: assigned, the copyright text is saved whole
+            Settings.Default.Copyright = Settings.Default.Copyright;
             Settings.Default.Save();
             _resPath = resPath;
             lblPath.Text = path;
@@ -499,7 +501,7 @@ namespace Cysarix.Android.Localization.Gui {
             this.Icon = Resources.localizer;
             this.Name = "MainForm";
             this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "Android Localizer";
+            this.Text = "Android Localization";
             this.FormClosing += new FormClosingEventHandler(this.MainForm_FormClosing);
             this.toolStrip.ResumeLayout(false);
             this.toolStrip.PerformLayout();
