@@ -1,9 +1,11 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using Cysarix.Android.Localization.Gui;
@@ -17,7 +19,7 @@ namespace Cysarix.Android.Localization.Tests
     /// The main window's jobs on a small app folder: values (three strings, a comment, a plural),
     /// values-es (one translation and an integer) and an empty values-ru.
     /// </summary>
-    public sealed class MainFormTests : IDisposable
+    public sealed class MainFormTests : IDisposable, IClassFixture<StandIn>
     {
         private const string Original = @"<?xml version=""1.0"" encoding=""utf-8""?>
 <resources xmlns:xliff=""urn:oasis:names:tc:xliff:document:1.2"">
@@ -41,7 +43,7 @@ namespace Cysarix.Android.Localization.Tests
         private readonly string _app = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         private readonly MainForm _form = new MainForm();
 
-        public MainFormTests()
+        public MainFormTests(StandIn services)
         {
             Directory.CreateDirectory(Path.Combine(_app, "res", "values-es"));
             Directory.CreateDirectory(Path.Combine(_app, "res", "values-ru"));
@@ -53,6 +55,10 @@ namespace Cysarix.Android.Localization.Tests
                 .SelectMany(company => Directory.GetDirectories(company, typeof(MainFormTests).Assembly.GetName().Name + "_*")))
                 Directory.Delete(saved, true);
             Settings.Default.Reload();
+            services.PointAll();
+            // As under Application.Run; and .NET's check of control access from other threads, off under Mono
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            Control.CheckForIllegalCrossThreadCalls = true;
             Settings.Default.CreateBackup = true;
             Settings.Default.AddCopyright = true;
             _form.Show();
@@ -93,10 +99,21 @@ namespace Cysarix.Android.Localization.Tests
         /// <summary>
         /// Opens the edit dialog of row key with a double-click and hands it to answer.
         /// </summary>
-        private void Edit(string key, Action<EditValueForm> answer)
+        private void Edit(string key, Action<EditValueForm> answer, params Action<Form>[] boxes)
         {
             _form.listView.Items[key].Selected = true;
-            Modal.Run(() => Raise(_form.listView, "OnDoubleClick", EventArgs.Empty), form => answer((EditValueForm)form));
+            Modal.Run(() => Raise(_form.listView, "OnDoubleClick", EventArgs.Empty),
+                new Action<Form>[] { form => answer((EditValueForm)form) }.Concat(boxes).ToArray());
+        }
+
+        /// <summary>
+        /// Clicks button in the edit dialog, which closes with OK once the worker that it starts is done.
+        /// </summary>
+        private static void ClickAndSaveWhenDone(EditValueForm form, string button, string worker)
+        {
+            ((BackgroundWorker)typeof(EditValueForm).GetField(worker, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form))
+                .RunWorkerCompleted += (sender, e) => form.DialogResult = DialogResult.OK;
+            ((Button)form.Controls.Find(button, true)[0]).PerformClick();
         }
 
         private static Action<EditValueForm> Translate(string text)
@@ -210,8 +227,25 @@ namespace Cysarix.Android.Localization.Tests
             {
                 Assert.Equal(new[] { "uk", "UA" }, form.TranslationLang);
                 Assert.True(form.Controls.Find("btnCheckTranslation", true)[0].Enabled);
-                form.CancelButton.PerformClick();
+                form.TranslationText = "молако";
+                ClickAndSaveWhenDone(form, "btnCheckTranslation", "WorkerCheckTranslation");
+            }, Modal.Reply(DialogResult.Yes));
+
+            Assert.Contains(Rows[0][2], new[] { "молоко", "молока" });
+        }
+
+        [Fact]
+        public void ATranslateButton_FillsInTheServicesTranslation_AndASecondClickMeanwhileIsIgnored()
+        {
+            Open();
+
+            Edit("bold", form =>
+            {
+                ClickAndSaveWhenDone(form, "btnGoogleTranslate", "WorkerTranslate");
+                ((Button)form.Controls.Find("btnYandexTranslate", true)[0]).PerformClick();
             });
+
+            Assert.Equal(ServicesTests.Apertium("eng-spa", "Open <b>the file</b> now"), Rows[1][2]);
         }
 
         [Fact]

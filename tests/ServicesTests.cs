@@ -19,6 +19,7 @@ namespace Cysarix.Android.Localization.Tests
         public static readonly string[] Services = { "google", "yandex", "bing", "deepl", "promt", "multillect" };
 
         private readonly Process _server;
+        private readonly string _address;
 
         public StandIn()
         {
@@ -30,10 +31,18 @@ namespace Cysarix.Android.Localization.Tests
                 UseShellExecute = false,
                 RedirectStandardOutput = true
             });
-            var address = "http://" + _server.StandardOutput.ReadLine().Split(' ')[2];
+            _address = "http://" + _server.StandardOutput.ReadLine().Split(' ')[2];
+            PointAll();
+        }
+
+        /// <summary>
+        /// Points the address settings of all the services at the stand-in.
+        /// </summary>
+        public void PointAll()
+        {
             foreach (var service in Services)
-                Point(char.ToUpperInvariant(service[0]) + service.Substring(1) + "TranslateUrl", address);
-            Point("SpellerUrl", address);
+                Point(char.ToUpperInvariant(service[0]) + service.Substring(1) + "TranslateUrl", _address);
+            Point("SpellerUrl", _address);
         }
 
         /// <summary>
@@ -55,7 +64,7 @@ namespace Cysarix.Android.Localization.Tests
     {
         private const string Text = "Save changes";
 
-        private static string Apertium(string mode, string text)
+        internal static string Apertium(string mode, string text)
         {
             using (var apertium = Process.Start(new ProcessStartInfo("apertium", "-u " + mode)
             {

@@ -50,7 +50,7 @@ namespace Cysarix.Android.Localization.Gui {
         #region Constructor/destructor
 
         /// <summary>
-        /// Stays light: EditValueForm creates a MainForm on a worker thread only to translate.
+        /// Stays light: EditValueForm creates a MainForm only to translate with it from a worker thread.
         /// </summary>
         public MainForm() {
             InitializeComponent();

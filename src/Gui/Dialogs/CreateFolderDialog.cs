@@ -69,7 +69,11 @@ namespace Cysarix.Android.Localization.Gui.Dialogs {
         private void txtLocalization_TextChanged(object sender, EventArgs e) {
             // OK starts disabled and only becomes enabled here, so it stays off until the user
             // types.
-            if (Directory.Exists(Path.Combine(_strLocalPath, FolderName))) {
+            if (FolderName.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0) {
+                lblHelp.Text = Resources.newFolderValuesError;
+                lblHelp.ForeColor = Color.Red;
+                btnOk.Enabled = false;
+            } else if (Directory.Exists(Path.Combine(_strLocalPath, FolderName))) {
                 lblHelp.Text = string.Format(Resources.newFolderExistError, FolderName);
                 lblHelp.ForeColor = Color.Red;
                 btnOk.Enabled = false;

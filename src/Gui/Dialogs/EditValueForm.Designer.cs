@@ -313,7 +313,7 @@ namespace Cysarix.Android.Localization.Gui.Dialogs
 
         private void CheckText()
         {
-            string[] s = TranslationText.Split(' ');
+            string[] s = ((string)Invoke(new Func<string>(() => TranslationText))).Split(' ');
             string text = null;
             foreach (string word in s.Where(word => !string.IsNullOrEmpty(word)))
             {
@@ -334,7 +334,7 @@ namespace Cysarix.Android.Localization.Gui.Dialogs
                         text += " " + word;
                     continue;
                 }
-                DialogResult res = MessageBox.Show("Do you want replace " + word.ToUpper() + " with " + textInspection.ToUpper() + "?", "Error found!", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                DialogResult res = (DialogResult)Invoke(new Func<DialogResult>(() => MessageBox.Show("Do you want replace " + word.ToUpper() + " with " + textInspection.ToUpper() + "?", "Error found!", MessageBoxButtons.YesNo, MessageBoxIcon.Question)));
                 if (res == DialogResult.Yes)
                 {
                     if (string.IsNullOrEmpty(text))
@@ -350,9 +350,12 @@ namespace Cysarix.Android.Localization.Gui.Dialogs
                         text += " " + word;
                 }
             }
-            TranslationText = text;
-            btnCheckTranslation.Enabled = true;
-            TranslationTxt.ReadOnly = false;
+            Invoke(new MethodInvoker(() =>
+            {
+                TranslationText = text;
+                btnCheckTranslation.Enabled = true;
+                TranslationTxt.ReadOnly = false;
+            }));
         }
         private static string CheckTextY(string textToCheck)
         {
@@ -395,31 +398,43 @@ namespace Cysarix.Android.Localization.Gui.Dialogs
         string _translateWith;
         private void btnGoogleTranslate_Click(object sender, EventArgs e)
         {
+            if (WorkerTranslate.IsBusy)
+                return;
             _translateWith = "google";
             WorkerTranslate.RunWorkerAsync();
         }
         private void btnYandexTranslate_Click(object sender, EventArgs e)
         {
+            if (WorkerTranslate.IsBusy)
+                return;
             _translateWith = "yandex";
             WorkerTranslate.RunWorkerAsync();
         }
         private void btnBingTranslate_Click(object sender, EventArgs e)
         {
+            if (WorkerTranslate.IsBusy)
+                return;
             _translateWith = "bing";
             WorkerTranslate.RunWorkerAsync();
         }
         private void btnDeeplTranslate_Click(object sender, EventArgs e)
         {
+            if (WorkerTranslate.IsBusy)
+                return;
             _translateWith = "deepl";
             WorkerTranslate.RunWorkerAsync();
         }
         private void btnPromtTranslate_Click(object sender, EventArgs e)
         {
+            if (WorkerTranslate.IsBusy)
+                return;
             _translateWith = "promt";
             WorkerTranslate.RunWorkerAsync();
         }
         private void btnMultillectTranslate_Click(object sender, EventArgs e)
         {
+            if (WorkerTranslate.IsBusy)
+                return;
             _translateWith = "multillect";
             WorkerTranslate.RunWorkerAsync();
         }
@@ -427,8 +442,9 @@ namespace Cysarix.Android.Localization.Gui.Dialogs
         // ReSharper disable once InconsistentNaming
         private void backgroundWorkerTranslate_DoWork(object sender, DoWorkEventArgs e)
         {
-            MainForm mainForm = new MainForm();
-            TranslationText = mainForm.Translate_ClickEditForm(_translateWith, OriginalLang, TranslationLang, OriginalText);
+            MainForm mainForm = (MainForm)Invoke(new Func<MainForm>(() => new MainForm()));
+            string text = mainForm.Translate_ClickEditForm(_translateWith, OriginalLang, TranslationLang, (string)Invoke(new Func<string>(() => OriginalText)));
+            Invoke(new MethodInvoker(() => TranslationText = text));
         }
 
         protected override void Dispose(bool disposing)
