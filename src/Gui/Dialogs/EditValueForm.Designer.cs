@@ -48,7 +48,7 @@ namespace Cysarix.Android.Localization.Gui.Dialogs
             set { ResourceKeyName.Text = value; }
         }
 
-        public int ResourceKeyHeigh { get => ResourceKeyName.Height;
+        public int ResourceKeyHeight { get => ResourceKeyName.Height;
             set => ResourceKeyName.Height = value;
         }
         public int ResourceKeyWidth { get => ResourceKeyName.Width; }
@@ -59,7 +59,7 @@ namespace Cysarix.Android.Localization.Gui.Dialogs
             set { CommentsTxt.Text = value; }
         }
 
-        public int CommentsHeigh { set { CommentsTxt.Height = value; } }
+        public int CommentsHeight { set { CommentsTxt.Height = value; } }
         public int CommentsWidth { get => CommentsTxt.Width; }
 
         public string OriginalText
@@ -68,7 +68,7 @@ namespace Cysarix.Android.Localization.Gui.Dialogs
             set { OriginalTxt.Text = value; }
         }
 
-        public int OriginalTextHeigh { get => OriginalTxt.Height; set => OriginalTxt.Height = value; }
+        public int OriginalTextHeight { get => OriginalTxt.Height; set => OriginalTxt.Height = value; }
         public int OriginalTextWidth { get => OriginalTxt.Width; }
 
         public string XliffText
@@ -77,7 +77,7 @@ namespace Cysarix.Android.Localization.Gui.Dialogs
             set { XliffTxt.Text = value; }
         }
 
-        public int XliffTextHeigh { set { XliffTxt.Height = value; } }
+        public int XliffTextHeight { set { XliffTxt.Height = value; } }
         // ReSharper disable once UnusedMember.Global
         public int XliffTextWidth { get => XliffTxt.Width; }
 
@@ -390,7 +390,7 @@ namespace Cysarix.Android.Localization.Gui.Dialogs
             }
         }
 
-        private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
+        private void backgroundWorkerCheckTranslation_DoWork(object sender, DoWorkEventArgs e)
         {
             CheckText();
         }
@@ -695,7 +695,7 @@ namespace Cysarix.Android.Localization.Gui.Dialogs
             // 
             // WorkerCheckTranslation
             // 
-            this.WorkerCheckTranslation.DoWork += new DoWorkEventHandler(this.backgroundWorker1_DoWork);
+            this.WorkerCheckTranslation.DoWork += new DoWorkEventHandler(this.backgroundWorkerCheckTranslation_DoWork);
             // 
             // WorkerTranslate
             // 
