@@ -93,7 +93,6 @@ namespace Cysarix.Android.Localization.Gui.Controls
 
         protected override void OnColumnClick(ColumnClickEventArgs e)
         {
-            var listView = this;
             if (e == null) return;
             else if ((ModifierKeys & Keys.Control) == Keys.Control)
             {
@@ -129,7 +128,7 @@ namespace Cysarix.Android.Localization.Gui.Controls
                 // Perform the sort with these new sort options.
                 Sort();
                 // The arrow is set after Sort() so it matches the order the rows now have.
-                SetSortIcon(listView, _mLvwColumnSorter.SortColumn, _mLvwColumnSorter.Order);
+                SetSortIcon(this, _mLvwColumnSorter.SortColumn, _mLvwColumnSorter.Order);
             }
             // The base call raises ColumnClick for outside handlers after the sort is done.
             base.OnColumnClick(e);
